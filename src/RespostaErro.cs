@@ -5,7 +5,7 @@ using System.Runtime.Serialization.Json;
 
 namespace Resposta.Erro
 {
-    [System.Runtime.Serialization.DataContractAttribute()]
+    [System.Runtime.Serialization.DataContract]
     public class RespostaErro
     {
         private int _tipoAmbiente;
@@ -51,7 +51,7 @@ namespace Resposta.Erro
         }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute()]
+    [System.Runtime.Serialization.DataContract]
     public class Erro
     {
         private string _codigo;
@@ -80,7 +80,7 @@ namespace Resposta.Erro
         }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute()]
+    [System.Runtime.Serialization.DataContract]
     public class RespostaErroEvento
     {
         private int _tipoAmbiente;
@@ -126,7 +126,7 @@ namespace Resposta.Erro
         }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute()]
+    [System.Runtime.Serialization.DataContract]
     public class ErroEvento
     {
         private string _codigo;
